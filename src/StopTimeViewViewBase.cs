@@ -1,0 +1,18 @@
+using UnityEngine;
+using Invert.StateMachine;
+
+/// <summary>
+/// Only requests its model; this type adds no bindings of its own.
+/// </summary>
+public class StopTimeViewViewBase : StopTimeViewBase 
+{
+    public override ViewModel CreateModel()
+    {
+        return this.RequestViewModel(GameManager.Container.Resolve<StopTimeController>());
+    }
+
+    public override void Bind()
+    {
+                base.Bind();
+    }
+}
