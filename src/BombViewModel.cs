@@ -1,0 +1,7 @@
+public class BombViewModel : ViewModel
+{
+}
+
+public class BombController : Controller<BombViewModel>
+{
+}

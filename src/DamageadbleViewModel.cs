@@ -1,0 +1,5 @@
+public class DamageadbleViewModel : ViewModel
+{
+    public readonly P<float> _HealthProperty = new P<float>();
+    public float Health { get { return _HealthProperty.Value; } set { _HealthProperty.Value = value; } }
+}

@@ -1,0 +1,7 @@
+public class PlaySystemTutorialFirstArmyViewModel : ViewModel
+{
+}
+
+public class PlaySystemTutorialFirstArmyController : Controller<PlaySystemTutorialFirstArmyViewModel>
+{
+}

@@ -1,0 +1,7 @@
+public class RocketViewModel : ViewModel
+{
+}
+
+public class RocketController : Controller<RocketViewModel>
+{
+}

@@ -1,0 +1,24 @@
+using System;
+
+public abstract class SkillsViewBase : ViewBase
+{
+    public override Type ViewModelType
+    {
+        get
+        {
+            return typeof(SkillsViewModel);
+        }
+    }
+    
+    public SkillsViewModel Skills
+    {
+        get
+        {
+            return ((SkillsViewModel)(ViewModelObject));
+        }
+        set
+        {
+            ViewModelObject = value;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+public class SkillsViewModel : ViewModel
+{
+}
+
+public class SkillsController : Controller<SkillsViewModel>
+{
+}

@@ -1,0 +1,7 @@
+public class StopTimeViewModel : ViewModel
+{
+}
+
+public class StopTimeController : Controller<StopTimeViewModel>
+{
+}
