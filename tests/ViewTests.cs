@@ -41,7 +41,8 @@ public class ViewTests
             PropertyInfo property = view.ViewModelType.GetProperty(field.Name.Substring(1));
             if (property != null)
             {
-                object value = field.FieldType == typeof(ViewBase) ? Add(ViewTypeOf(property.PropertyType)) : Sample(field.FieldType);
+                object value = field.FieldType == typeof(ViewBase) ? Add(ViewTypeOf(property.PropertyType))
+                    : field.FieldType == typeof(float) ? 1f + copied.Count : field.FieldType == typeof(int) ? 1 + copied.Count : Sample(field.FieldType);
                 field.SetValue(view, value);
                 copied[property] = value;
             }
@@ -94,16 +95,18 @@ public class ViewTests
             toggle.SetValue(unbound, false);
         }
         Engine.Step();
+        List<(string Name, object Value)> atBind = Calls.ToList();
         foreach (MethodInfo hook in viewType.GetMethods().Where(m => m.Name.EndsWith("Changed")))
         {
             string name = "_" + hook.Name.Substring(0, hook.Name.Length - "Changed".Length) + "Property";
             PropertyInfo value = Member(view.ViewModelObject, name).GetType().GetProperty("Value");
-            object atBind = value.GetValue(Member(view.ViewModelObject, name));
+            Assert.Equal(new[] { value.GetValue(Member(view.ViewModelObject, name)) }, atBind.Where(call => call.Name == hook.Name).Select(call => call.Value));
+            Calls.Clear();
             object changed = Sample(hook.GetParameters()[0].ParameterType);
             value.SetValue(Member(view.ViewModelObject, name), changed);
             value.SetValue(Member(view.ViewModelObject, name), changed);
             value.SetValue(Member(unbound.ViewModelObject, name), changed);
-            Assert.Equal(new[] { atBind, changed }, Calls.Where(call => call.Name == hook.Name).Select(call => call.Value));
+            Assert.Equal(new[] { changed }, Calls.Where(call => call.Name == hook.Name).Select(call => call.Value));
         }
     }
 
