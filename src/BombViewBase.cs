@@ -9,16 +9,4 @@ public abstract class BombViewBase : ViewBase
             return typeof(BombViewModel);
         }
     }
-    
-    public BombViewModel Bomb
-    {
-        get
-        {
-            return ((BombViewModel)(ViewModelObject));
-        }
-        set
-        {
-            ViewModelObject = value;
-        }
-    }
 }

@@ -15,18 +15,6 @@ public abstract class DamageadbleViewBase : ViewBase
         }
     }
     
-    public DamageadbleViewModel Damageadble
-    {
-        get
-        {
-            return ((DamageadbleViewModel)(ViewModelObject));
-        }
-        set
-        {
-            ViewModelObject = value;
-        }
-    }
-    
     protected override void InitializeViewModel(ViewModel viewModel)
     {
         DamageadbleViewModel viewModelTyped = ((DamageadbleViewModel)(viewModel));

@@ -9,16 +9,4 @@ public abstract class RocketViewBase : ViewBase
             return typeof(RocketViewModel);
         }
     }
-    
-    public RocketViewModel Rocket
-    {
-        get
-        {
-            return ((RocketViewModel)(ViewModelObject));
-        }
-        set
-        {
-            ViewModelObject = value;
-        }
-    }
 }

@@ -9,16 +9,4 @@ public abstract class SkillsViewBase : ViewBase
             return typeof(SkillsViewModel);
         }
     }
-    
-    public SkillsViewModel Skills
-    {
-        get
-        {
-            return ((SkillsViewModel)(ViewModelObject));
-        }
-        set
-        {
-            ViewModelObject = value;
-        }
-    }
 }

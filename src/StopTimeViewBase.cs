@@ -9,16 +9,4 @@ public abstract class StopTimeViewBase : ViewBase
             return typeof(StopTimeViewModel);
         }
     }
-    
-    public StopTimeViewModel StopTime
-    {
-        get
-        {
-            return ((StopTimeViewModel)(ViewModelObject));
-        }
-        set
-        {
-            ViewModelObject = value;
-        }
-    }
 }

@@ -259,7 +259,7 @@ public class ViewTests
         if (type == typeof(int)) return 7;
         if (type == typeof(bool)) return true;
         if (type == typeof(string)) return "Level2";
-        if (type == typeof(Vector2)) return new Vector2(1, 2);
+        if (type == typeof(Vector2)) return new Vector2 { x = 1, y = 2 };
         if (type.IsEnum) return Enum.ToObject(type, 1);
         return Activator.CreateInstance(type);
     }
