@@ -51,7 +51,7 @@ public abstract class PrizesViewBase : ViewBase
     public int _MoneyPowerInMyHands;
     /// <summary>
     /// This field name ends in "Hand", not "Hands". It must keep matching the view model property
-    /// that line 296 assigns.
+    /// that InitializeViewModel assigns.
     /// </summary>
     [HideInInspector()]
     [UFGroup("View Model Properties")]
