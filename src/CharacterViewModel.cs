@@ -1,4 +1,3 @@
-using System;
 using Invert.StateMachine;
 
 public class CharacterViewModel : ViewModel
